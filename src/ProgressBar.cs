@@ -42,15 +42,13 @@ namespace TEPCommonUI
                 ProgressDLG.CreateDlg();
             }
 
-            ProgressDLG.Refresh();
-            ProgressDLG.UpdateProgress(ref sLabel, nPercentdone);
-
             // Cancel is read from the dialog's DialogResult, which OnCancel sets; the caller must
-            // poll this to see it.
+            // poll this to see it. A cancelled dialog has closed, so it is not updated any more.
             if(DialogResult.Cancel == ProgressDLG.DialogResult)
             {
                 return true;
             }
+            ProgressDLG.UpdateProgress(ref sLabel, nPercentdone);
             return false;
         }
 
@@ -75,13 +73,12 @@ namespace TEPCommonUI
                 ProgressDLG = new ProgressDialog();
                 ProgressDLG.CreateDlg();
             }
-            ProgressDLG.Refresh();
-            ProgressDLG.UpdateProgress(ref sLabel, nPercentdone);
-            
             if(DialogResult.Cancel == ProgressDLG.DialogResult)
             {
                 bOpCancel = true;
+                return bOpCancel;
             }
+            ProgressDLG.UpdateProgress(ref sLabel, nPercentdone);
             return bOpCancel;
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using System.Threading;
 
 namespace TEPCommonUI
 {
@@ -17,6 +18,7 @@ namespace TEPCommonUI
         private System.Windows.Forms.Label ProgresLabel;
         private System.Windows.Forms.Label LbStatus;
         private System.ComponentModel.BackgroundWorker BGWorker;
+        private ManualResetEvent ShownEvent = new ManualResetEvent(false);
         #endregion
 
         #region Client code
@@ -31,15 +33,18 @@ namespace TEPCommonUI
 			//
 			InitializeComponent();
 			this.StartPosition = FormStartPosition.CenterScreen;
+			this.Shown += new System.EventHandler(this.OnShown);
 		}
 
         /// <summary>
         /// Shows the dialog from a BackgroundWorker thread, so this call returns without blocking
-        /// while the dialog runs.
+        /// while the dialog runs; it waits only until the dialog is shown, so that later calls can
+        /// be handed to the dialog's thread.
         /// </summary>
         public void CreateDlg()
         {
             BGWorker.RunWorkerAsync();
+            this.ShownEvent.WaitOne();
             return;
         }
         /// <summary>
@@ -48,6 +53,13 @@ namespace TEPCommonUI
         /// </summary>
         public void  UpdateProgress(ref string sLabel, int nPercentdone)
         {
+            // The controls belong to the dialog's thread, so a call from another thread runs there.
+            if(this.InvokeRequired)
+            {
+                string sText = sLabel;
+                this.Invoke((MethodInvoker)delegate { this.UpdateProgress(ref sText, nPercentdone); });
+                return;
+            }
             this.ProgresLabel.Text = sLabel;
             ctProgressBar.Value = nPercentdone;
         }
@@ -157,6 +169,10 @@ namespace TEPCommonUI
             this.ProgresLabel.Text = "Cancelling...";
             this.DialogResult = DialogResult.Cancel;
             return;
+        }
+        private void OnShown(object sender, System.EventArgs e)
+        {
+            this.ShownEvent.Set();
         }
         /// <summary>
         /// Runs on the worker thread; ShowDialog blocks here until the form closes.
