@@ -48,8 +48,8 @@ namespace TEPCommonUI
             return;
         }
         /// <summary>
-        /// Sets the label and bar directly; nPercentdone must fall within the bar's range (default
-        /// 0 to 100) or the ProgressBar setter throws.
+        /// Sets the label and bar on the dialog's thread; nPercentdone must fall within the bar's
+        /// range (default 0 to 100) or the ProgressBar setter throws.
         /// </summary>
         public void  UpdateProgress(ref string sLabel, int nPercentdone)
         {
