@@ -32,7 +32,6 @@ namespace TEPCommonUI.Tests
 			File.WriteAllText(this.sSigFile, "signature");
 			this.driver.Interval = 100;
 			this.driver.Tick += this.OnTick;
-			this.driver.Start();
 		}
 
 		public void Dispose()
@@ -49,6 +48,8 @@ namespace TEPCommonUI.Tests
 		{
 			this.act = act;
 			this.nTicks = 0;
+			// Started here, on the thread that then shows the dialog and runs its message loop.
+			this.driver.Start();
 		}
 
 		private void OnTick(object sender, EventArgs e)
