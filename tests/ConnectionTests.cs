@@ -73,7 +73,7 @@ namespace TEPCommonUI.Tests
 			}
 		}
 
-		private static T Find<T>(Form form, string sName) where T : Control
+		internal static T Find<T>(Form form, string sName) where T : Control
 		{
 			return (T)form.Controls.Find(sName, true)[0];
 		}

@@ -32,9 +32,9 @@ namespace TEPCommonUI.Tests
 			string sShown = null;
 			dialog.Invoke((MethodInvoker)delegate
 			{
-				sShown = dialog.Controls.Find("ProgresLabel", true)[0].Text + " " +
-					((System.Windows.Forms.ProgressBar)dialog.Controls.Find("ctProgressBar", true)[0]).Value;
-				((Button)dialog.Controls.Find("btCancel", true)[0]).PerformClick();
+				sShown = ConnectionTests.Find<Label>(dialog, "ProgresLabel").Text + " " +
+					ConnectionTests.Find<System.Windows.Forms.ProgressBar>(dialog, "ctProgressBar").Value;
+				ConnectionTests.Find<Button>(dialog, "btCancel").PerformClick();
 			});
 			Assert.Equal("Copying 20", sShown);
 			Assert.True(progress.ShowProgressIncrement(ref sLabel, 30));
