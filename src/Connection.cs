@@ -43,10 +43,12 @@ namespace TEPCommonUI
             {
                 pUserName = TEPDialog.m_sUserName;
                 pPswd = TEPDialog.m_sPassword;
+                TEPDlg.Dispose();
                 return true;
             }
             else
             {
+                TEPDlg.Dispose();
                 return false;
             }
         }
@@ -64,10 +66,12 @@ namespace TEPCommonUI
             if(DialogResult.Cancel != TEPDlg.ShowDialog())
             {
                 sLocation = TEPDialog.m_sLocation;
+                TEPDlg.Dispose();
                 return true;
             }
             else
             {
+                TEPDlg.Dispose();
                 return false;
             }
 
@@ -86,10 +90,12 @@ namespace TEPCommonUI
                 sLocation = TEPDialog.m_sLocation;
                 sUsername = TEPDialog.m_sUserName;
                 sPasswd   = TEPDialog.m_sPassword;
+                TEPDlg.Dispose();
                 return true;
             }
             else
             {
+                TEPDlg.Dispose();
                 return false;
             }
         }

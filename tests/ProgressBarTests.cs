@@ -25,6 +25,10 @@ namespace TEPCommonUI.Tests
 			Form dialog = Application.OpenForms[0];
 			string sLabel = "Copying";
 			bool bOpCancel = true;
+			// The label is changed only on the dialog's own thread.
+			bool bCrossThread = false;
+			Label label = ConnectionTests.Find<Label>(dialog, "ProgresLabel");
+			label.TextChanged += delegate { bCrossThread |= label.InvokeRequired; };
 
 			Assert.False(progress.ShowProgressIncrement(ref sLabel, 10));
 			Assert.False(progress.ShowProgressIncrementEx(ref sLabel, 20, ref bOpCancel));
@@ -37,6 +41,7 @@ namespace TEPCommonUI.Tests
 				ConnectionTests.Find<Button>(dialog, "btCancel").PerformClick();
 			});
 			Assert.Equal("Copying 20", sShown);
+			Assert.False(bCrossThread);
 			Assert.True(progress.ShowProgressIncrement(ref sLabel, 30));
 			Assert.True(progress.ShowProgressIncrementEx(ref sLabel, 40, ref bOpCancel));
 			Assert.True(bOpCancel);
