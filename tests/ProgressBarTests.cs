@@ -36,7 +36,7 @@ namespace TEPCommonUI.Tests
 			string sShown = null;
 			dialog.Invoke((MethodInvoker)delegate
 			{
-				sShown = ConnectionTests.Find<Label>(dialog, "ProgresLabel").Text + " " +
+				sShown = label.Text + " " +
 					ConnectionTests.Find<System.Windows.Forms.ProgressBar>(dialog, "ctProgressBar").Value;
 				ConnectionTests.Find<Button>(dialog, "btCancel").PerformClick();
 			});
