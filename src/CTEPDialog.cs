@@ -223,7 +223,7 @@ namespace TEPCommonUI {
         private void Browse_Bt_Click(object sender, EventArgs e)
         {
 			
-			string  sInsNodes = "c:\\";
+			string  sInitialDir = "c:\\";
 			
 			// Only an existing directory is used as the start folder; a file path or a missing
 			// folder falls back to c:\.
@@ -231,12 +231,12 @@ namespace TEPCommonUI {
 			{
 				if(m_sLocation != null && Directory.Exists(m_sLocation))
 				{
-					sInsNodes = m_sLocation;
+					sInitialDir = m_sLocation;
 				}
 			}
 
 			OpenFileDialog openFileDialog1 = new OpenFileDialog();
-			openFileDialog1.InitialDirectory = sInsNodes;
+			openFileDialog1.InitialDirectory = sInitialDir;
 			openFileDialog1.Filter = "Signature files (*.sig)|*.sig";
 			// FilterIndex is 1-based and the filter has only one entry.
 			openFileDialog1.FilterIndex = 2;
