@@ -258,12 +258,12 @@ namespace TEPCommonUI {
 
         private void Website_Lb_Click(object sender, EventArgs e)
         {
-            Process psi = new Process();
+            Process process = new Process();
 
-            psi.StartInfo.UseShellExecute = true;
-            psi.StartInfo.FileName = "https://devportal.example/devnet/registration.jsp";
+            process.StartInfo.UseShellExecute = true;
+            process.StartInfo.FileName = "https://devportal.example/devnet/registration.jsp";
 
-            psi.Start();
+            process.Start();
         }
 
 
@@ -359,12 +359,12 @@ namespace TEPCommonUI {
         }
         private void Web_ForgotPsw_lb_Click(object sender, EventArgs e)
         {
-            Process psi = new Process();
+            Process process = new Process();
 
-            psi.StartInfo.UseShellExecute = true;
-            psi.StartInfo.FileName = "https://devportal.example/devnet/forgotPassword.jsp";
+            process.StartInfo.UseShellExecute = true;
+            process.StartInfo.FileName = "https://devportal.example/devnet/forgotPassword.jsp";
 
-            psi.Start();
+            process.Start();
         }
         #endregion
 
